@@ -227,8 +227,8 @@ namespace DelayLineStageInterface
 			// mm/(m/s) into ps. With passNumber 1, 1 mm gives about 6.6713 ps.
 			m_convertmm2ps  = ((2 * m_passNumber) * Math.Pow(10, 9)) / m_lightSpeed;
 			// Inverse of m_convertmm2ps. With passNumber 1, 1 ps gives about 0.149896 mm. Both
-			// factors are computed only here, so changing m_passNumber or m_lightSpeed later does
-			// not update them.
+			// factors are recomputed wherever m_passNumber or m_lightSpeed change: the Settings
+			// view's Enter handlers and DisplayGuiParamaters.
 			m_convertps2mm = m_lightSpeed / ((2 * m_passNumber) * Math.Pow(10, 9));
 			// Base folder is the parent of the folder holding this assembly. The INI path below is
 			// built relative to that parent, not to the executable folder.
@@ -1623,9 +1623,14 @@ namespace DelayLineStageInterface
 			{
 				ChangedReferenceEventArgs e = new ChangedReferenceEventArgs();
 				double oldRef = m_currentReference;
-				// The reference is always set to 0 here. The event fires only when the stored
-				// value was something other than 0.
-				m_currentReference = 0;
+				double currentReference = 0;
+				string err = string.Empty;
+				// The reference is read from the controller. The event fires only when it differs
+				// from the stored value; a failed read keeps the stored value.
+				if (GetCurrentReference(out currentReference, out err))
+				{
+					m_currentReference = currentReference;
+				}
 				if (m_currentReference != oldRef && m_ReferenceChanged != null)
 				{
 					e.currentReference = m_currentReference;

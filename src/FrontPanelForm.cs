@@ -307,6 +307,8 @@ namespace DelayLineStageInterface
           MessageBox.Show("Error occured when getting the velocity value. Message = " + strErrorString,
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+        // The jog view checks against and returns to the maximum velocity, in the same unit.
+        m_DLSInterface.GetMaximumVelocity (out strErrorString);
 
         if (m_DLSInterface.GetCurrentAcceleration(out strCommand, out strErrorString))
         {
@@ -714,6 +716,7 @@ namespace DelayLineStageInterface
           MessageBox.Show("Error occured when getting the velocity value. Message = " + strCommand,
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+        m_DLSInterface.GetMaximumVelocity(out strCommand);
 
         if (m_DLSInterface.GetCurrentAcceleration(out strErrorString, out strCommand))
         {
@@ -865,7 +868,6 @@ namespace DelayLineStageInterface
       // An exception leaves e.Cancel unset, so the form still closes after the message.
       try
       {
-        Application.Exit ();
         DialogResult dialogResult = MessageBox.Show ("Do you want to exit?","Exit confirmation",
                                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         // On Yes, the controller is disconnected and Environment.Exit ends the process at once,

@@ -1271,6 +1271,9 @@ namespace DelayLineStageInterface
                     lightSpeedTextBox.Text = temp_LightSpeed;
                     m_DLSInterface.m_lightSpeed = Convert.ToDouble(temp_LightSpeed);
                 }
+                // Same formulas as the pass number and c handlers, for the values just loaded.
+                m_DLSInterface.m_convertmm2ps = 2.0 * m_DLSInterface.m_passNumber * Math.Pow(10, 9) / m_DLSInterface.m_lightSpeed;
+                m_DLSInterface.m_convertps2mm = m_DLSInterface.m_lightSpeed / (2.0 * m_DLSInterface.m_passNumber * Math.Pow(10, 9));
             }
             else
             {

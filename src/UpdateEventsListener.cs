@@ -26,6 +26,7 @@ namespace DelayLineStageInterface
 
             m_DLSInterface.m_ControllerStateChanged += new EventHandler<ChangedStateEventArgs>(DLSInterface_ControllerStateChanged);
             m_DLSInterface.m_PositionChanged += new EventHandler<ChangedPositionEventArgs>(DLSInterface_PositionChanged);
+            m_DLSInterface.m_ReferenceChanged += new EventHandler<ChangedReferenceEventArgs>(DLSInterface_ReferenceChanged);
             m_DLSInterface.m_AccelerationDistanceChanged += new EventHandler<ChangedAccelerationDistanceEventArgs>(DLSInterface_AccelerationDistanceChanged);
         }
 
@@ -119,7 +120,7 @@ namespace DelayLineStageInterface
 
                 // Same picosecond conversion as the position handler, but with the new reference
                 // and the last known position.
-                double delay = 2 * (m_DLSInterface.m_currentPosition - e.currentReference) / System.Math.Pow(10, 3) / m_DLSInterface.m_lightSpeed * System.Math.Pow(10, 12);
+                double delay = 2 * m_DLSInterface.m_passNumber * (m_DLSInterface.m_currentPosition - e.currentReference) / System.Math.Pow(10, 3) / m_DLSInterface.m_lightSpeed * System.Math.Pow(10, 12);
 
                 delay = System.Math.Round(delay, 6);
 
