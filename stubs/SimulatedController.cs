@@ -60,6 +60,12 @@ namespace Newport.DLS.CommandInterface
                 while (i < command.Length && char.IsLetter(command[i]))
                     i++;
                 string name = command.Substring(0, i).ToUpperInvariant();
+                // TB takes an error code, itself a letter: "TBC" asks for the text of C.
+                if (name.StartsWith("TB"))
+                {
+                    i = 2;
+                    name = "TB";
+                }
                 string argument = command.Substring(i).Trim();
                 reply = string.Empty;
                 if (name == "TE")
@@ -152,7 +158,7 @@ namespace Newport.DLS.CommandInterface
                 case "JD":
                     if (m_state != 0x5A && m_state != 0x5B)
                         return NOT_ALLOWED_IN_STATE;
-                    m_state = 0x49;
+                    m_state = m_endState = 0x49;
                     return "@";
                 case "FSR":
                     foreach (KeyValuePair<string, double> pair in m_defaults)
@@ -184,17 +190,17 @@ namespace Newport.DLS.CommandInterface
                     return "@";
                 case "MM":
                     if (value == 0 && IsReady())
-                        m_state = 0x50;
+                        m_state = m_endState = 0x50;
                     else if (value == 1 && m_state >= 0x50 && m_state <= 0x52)
-                        m_state = 0x48;
+                        m_state = m_endState = 0x48;
                     else
                         return NOT_ALLOWED_IN_STATE;
                     return "@";
                 case "PW":
                     if (value == 1 && (IsNotInitialized() || m_state == 0x28))
-                        m_state = 0x14;
+                        m_state = m_endState = 0x14;
                     else if (value == 0 && m_state == 0x14)
-                        m_state = 0x0B;
+                        m_state = m_endState = 0x0B;
                     else
                         return NOT_ALLOWED_IN_STATE;
                     return "@";

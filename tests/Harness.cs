@@ -78,7 +78,7 @@ namespace DelayLineStageInterface.Tests
             while (!condition())
             {
                 if (DateTime.Now > end)
-                    throw new TimeoutException("Waited in vain; last message box: " + MessageBoxes.Last);
+                    throw new TimeoutException("Waited in vain; message boxes: " + string.Join(" | ", MessageBoxes.Seen));
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
@@ -86,7 +86,7 @@ namespace DelayLineStageInterface.Tests
 
         public static T Find<T>(Control parent, string name) where T : Control
         {
-            return (T)parent.Controls.Find(name, true).Single();
+            return (T)parent.Controls.Find(name, true).Single(control => control.Name == name);
         }
 
         public static void Click(Control control)
@@ -180,9 +180,25 @@ namespace DelayLineStageInterface.Tests
             WaitForState(state);
         }
 
+        /// <summary>
+        /// Shows the Motion view's tab: 0 motion, 1 step scan, 2 jog.
+        /// </summary>
+        public void ShowTab(int index)
+        {
+            Ui.Find<TabControl>(Motion, "viewsTabControl").SelectedIndex = index;
+            Ui.Pump(100);
+        }
+
         public void WaitForState(string state)
         {
-            Ui.WaitFor(() => Motion.controllerStatusStringLabel.Text == state);
+            try
+            {
+                Ui.WaitFor(() => Motion.controllerStatusStringLabel.Text == state);
+            }
+            catch (TimeoutException e)
+            {
+                throw new TimeoutException("Not " + state + " but " + Motion.controllerStatusStringLabel.Text + "; " + e.Message);
+            }
         }
 
         public double Position
