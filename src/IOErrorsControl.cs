@@ -138,6 +138,7 @@ namespace DelayLineStageInterface
             m_errorIsActivated = errors.Contains(true);
             statusPanel.BeginInvoke(new Action(() =>
             {
+                controllerStatusStringLabel.Text = e.controllerState;
                 for (int i = 0; i < status.Length; i++)
                     m_statusIndicators[i].BackColor = status[i] ? Color.LimeGreen : Color.Gainsboro;
                 for (int i = 0; i < errors.Length; i++)

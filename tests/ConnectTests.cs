@@ -67,10 +67,11 @@ namespace DelayLineStageInterface.Tests
         }
 
         [Fact]
-        public void A_port_that_does_not_answer_leaves_Start_disabled()
+        public void A_port_that_no_longer_answers_leaves_Start_disabled()
         {
+            Environment.SetEnvironmentVariable(VCPWrap.PORTS_SETTING, "COM3,COM9");
             m_session.Search();
-            m_session.Form.ConnectView.DiscoveredInstrumentList.Items.Add("COM9");
+            Environment.SetEnvironmentVariable(VCPWrap.PORTS_SETTING, "COM3");
             m_session.Form.ConnectView.DiscoveredInstrumentList.SetItemChecked(1, true);
             Assert.False(m_session.Form.StartButton.Enabled);
             Assert.Equal(string.Empty, m_session.Form.ConnectView.m_communicationPort);

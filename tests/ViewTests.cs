@@ -56,6 +56,7 @@ namespace DelayLineStageInterface.Tests
             Ui.Click(m_session.Form.IOErrorButton);
             Ui.WaitFor(() => Indicator("statusPanel", "End of run negative").BackColor == Color.LimeGreen);
             Assert.False(m_session.Form.IOErrorsView.m_IOErrorsViewUpdateStatusFlag);
+            Assert.Equal("Ready from moving", m_session.Form.IOErrorsView.controllerStatusStringLabel.Text);
         }
 
         [Fact]
