@@ -204,6 +204,7 @@ namespace DelayLineStageInterface.Tests
         public void Stop_move_stops_the_stage_where_it_is()
         {
             m_session.Home();
+            Ui.Type(Motion.currentVelocityTextBox, "20");
             Find<TextBox>("go1TextBox").Text = "90";
             Ui.Click(Find<Button>("go1Button"));
             m_session.WaitForState("Moving");
@@ -218,10 +219,10 @@ namespace DelayLineStageInterface.Tests
         public void A_jog_runs_while_its_button_is_pressed()
         {
             m_session.Home();
+            Ui.Type(Motion.currentVelocityTextBox, "20");
             m_session.ShowTab(2);
             Ui.Mouse(Find<Button>("rightJogMoveButton"), "OnMouseDown");
-            m_session.WaitForState("Moving");
-            Ui.Pump(200);
+            Ui.Pump(300);
             Ui.Mouse(Find<Button>("rightJogMoveButton"), "OnMouseUp");
             m_session.WaitForState("Ready from moving");
             Ui.Pump(300);

@@ -88,7 +88,7 @@ namespace DelayLineStageInterface.Tests
             Ui.Click(Ui.Find<Button>(Settings, "SaveParambutton"));
             Ui.WaitFor(() => dls.m_controllerState == DLSDeviceInterface.ControllerState0B);
             Ui.WaitFor(() => dls.GetControllerStatus() == DLSDeviceInterface.ControllerState14);
-            Assert.Equal(1, MessageBoxes.Seen.Count);
+            Assert.Single(MessageBoxes.Seen);
         }
 
         [Fact]
