@@ -78,22 +78,23 @@ namespace DelayLineStageInterface.Tests
         }
 
         [Fact]
-        public void Start_refuses_an_empty_list_no_port_checked_and_two_ports_checked()
+        public void Start_refuses_two_ports_checked_none_checked_and_an_empty_list()
         {
             FrontPanelForm form = m_session.Form;
-            form.StartButton.Enabled = true;
-            Ui.Click(form.StartButton);
-            Assert.Equal("Error: No LDS controller is connected, please check the connection", MessageBoxes.Last);
-
             Environment.SetEnvironmentVariable(VCPWrap.PORTS_SETTING, "COM3,COM4");
+            m_session.Connect();
+            form.ConnectView.DiscoveredInstrumentList.SetItemChecked(1, true);
+            Ui.Click(form.StartButton);
+            Assert.Equal("Error: Only one COM port should be selected", MessageBoxes.Last);
+
             m_session.Search();
             Ui.Click(form.StartButton);
             Assert.Equal("Error: Please select a COM port", MessageBoxes.Last);
 
-            form.ConnectView.DiscoveredInstrumentList.SetItemChecked(0, true);
-            form.ConnectView.DiscoveredInstrumentList.SetItemChecked(1, true);
+            Environment.SetEnvironmentVariable(VCPWrap.PORTS_SETTING, ",");
+            m_session.Search();
             Ui.Click(form.StartButton);
-            Assert.Equal("Error: Only one COM port should be selected", MessageBoxes.Last);
+            Assert.Equal("Error: No LDS controller is connected, please check the connection", MessageBoxes.Last);
             Assert.False(form.CntrlCmndButton.Enabled);
         }
 
