@@ -419,9 +419,14 @@ namespace DelayLineStageInterface
                 // No empty check is made here; empty text throws and is reported by the catch
                 // below.
                 this.m_ScanDelayMin = Convert.ToDouble(this.delayMinTextBox.Text);
-                // These are the limits as stored, with no ps conversion, unlike the scan start
-                // check.
-                if (m_ScanDelayMin >= m_DLSInterface.m_minPosition && m_ScanDelayMin <= m_DLSInterface.m_maxPosition)
+                // In ps units the mm limits are scaled by m_convertmm2ps, as in the scan start check.
+                double minPositionPs = m_DLSInterface.m_minPosition, maxPositionPs = m_DLSInterface.m_maxPosition;
+                if (m_DLSInterface.m_motionUnit.Contains("ps"))
+                {
+                    minPositionPs = m_DLSInterface.m_minPosition * m_DLSInterface.m_convertmm2ps;
+                    maxPositionPs = m_DLSInterface.m_maxPosition * m_DLSInterface.m_convertmm2ps;
+                }
+                if (m_ScanDelayMin >= minPositionPs && m_ScanDelayMin <= maxPositionPs)
                 {
                     string strErr = string.Empty;
                     if (!m_DLSInterface.MoveAbsolute(m_ScanDelayMin, out strErr, true))
@@ -435,7 +440,7 @@ namespace DelayLineStageInterface
                 }
                 else
                 {
-                    MessageBox.Show("The target position value is out of range: Maximum Position = " + m_DLSInterface.m_maxPosition + ", Minimum Position = " + m_DLSInterface.m_minPosition, "Position value error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
+                    MessageBox.Show("The target position value is out of range: Maximum Position = " + maxPositionPs + ", Minimum Position = " + minPositionPs, "Position value error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
                 }
             }
             catch (Exception ex)

@@ -39,16 +39,22 @@ namespace DelayLineStageInterface
 
         /// <summary>
         /// Runs before the check state changes, so only a port being checked connects.
-        /// InitializeConnection reports a failure itself and Start stays disabled.
+        /// Start is enabled only while the port last checked is connected: InitializeConnection
+        /// reports a failure itself and Start stays disabled.
         /// </summary>
         private void DiscoveredInstrumentList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             try
             {
-                if (e.NewValue != CheckState.Checked)
-                    return;
-
                 string port = DiscoveredInstrumentList.Items[e.Index].ToString();
+                if (e.NewValue != CheckState.Checked)
+                {
+                    if (port == m_communicationPort)
+                        m_FrontPanelForm.StartButton.Enabled = false;
+                    return;
+                }
+
+                m_FrontPanelForm.StartButton.Enabled = false;
                 string strError = string.Empty;
                 if (!m_DLSInterface.InitializeConnection(port, out strError))
                     return;

@@ -19,7 +19,7 @@ namespace DelayLineStageInterface
         /// </summary>
         public bool m_MoveCycleIsStarted;
         /// <summary>
-        /// Raised by StopCyclicMove and read only between cycles by CheckMoveCycleIsStopped, which
+        /// Raised by StopCyclicMove and read after each half-move by CheckMoveCycleIsStopped, which
         /// clears it again.
         /// </summary>
         public bool m_MoveCycleIsStopped;
@@ -255,10 +255,15 @@ namespace DelayLineStageInterface
                         m_CycleMovePosition1 = Convert.ToDouble(go1TextBox.Text);
                         m_CycleMovePosition2 = Convert.ToDouble(go2TextBox.Text);
 
-                        // Both positions are compared with m_minPosition and m_maxPosition as
-                        // stored, with no ps conversion. This differs from the Go and increment
-                        // handlers.
-                        if ((m_CycleMovePosition1 >= m_DLSInterface.m_minPosition) && (m_CycleMovePosition1 <= m_DLSInterface.m_maxPosition) && (m_CycleMovePosition2 >= m_DLSInterface.m_minPosition) && (m_CycleMovePosition2 <= m_DLSInterface.m_maxPosition))
+                        // In ps units the mm limits are scaled by m_convertmm2ps, as in the Go
+                        // and increment handlers.
+                        double dVal_min = m_DLSInterface.m_minPosition, dVal_max = m_DLSInterface.m_maxPosition;
+                        if (m_DLSInterface.m_motionUnit.Contains("ps"))
+                        {
+                            dVal_min = m_DLSInterface.m_minPosition * m_DLSInterface.m_convertmm2ps;
+                            dVal_max = m_DLSInterface.m_maxPosition * m_DLSInterface.m_convertmm2ps;
+                        }
+                        if ((m_CycleMovePosition1 >= dVal_min) && (m_CycleMovePosition1 <= dVal_max) && (m_CycleMovePosition2 >= dVal_min) && (m_CycleMovePosition2 <= dVal_max))
                         {
 
                             if (string.Empty != cycleNbrTextBox.Text)
@@ -332,7 +337,7 @@ namespace DelayLineStageInterface
                         }
                         else
                         {
-                            MessageBox.Show("Position value is out of range: Maximum Position = " + m_DLSInterface.m_maxPosition + ", Minimum Position = " + m_DLSInterface.m_minPosition, "Position value error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("Position value is out of range: Maximum Position = " + dVal_max + ", Minimum Position = " + dVal_min, "Position value error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
 
                     }
@@ -500,6 +505,13 @@ namespace DelayLineStageInterface
 
                         // Dwell the set time
                         Thread.Sleep(m_dwell_ms);
+
+                        // Stop cycle wakes the wait above while the stage may still move, so the
+                        // next half-move is not sent after a stop.
+                        if (CheckMoveCycleIsStopped())
+                        {
+                            return;
+                        }
 
                         // Invert the 2nd Move
                         if (dMove == (m_CycleMovePosition2 - m_CycleMovePosition1))

@@ -67,14 +67,19 @@ namespace DelayLineStageInterface.Tests
         }
 
         [Fact]
-        public void A_port_that_no_longer_answers_leaves_Start_disabled()
+        public void Start_is_enabled_only_while_the_port_last_checked_is_connected()
         {
+            CheckedListBox list = m_session.Form.ConnectView.DiscoveredInstrumentList;
             Environment.SetEnvironmentVariable(VCPWrap.PORTS_SETTING, "COM3,COM9");
             m_session.Search();
-            Environment.SetEnvironmentVariable(VCPWrap.PORTS_SETTING, "COM3");
-            m_session.Form.ConnectView.DiscoveredInstrumentList.SetItemChecked(1, true);
+            list.SetItemChecked(0, true);
+            list.SetItemChecked(0, false);
             Assert.False(m_session.Form.StartButton.Enabled);
-            Assert.Equal(string.Empty, m_session.Form.ConnectView.m_communicationPort);
+
+            list.SetItemChecked(0, true);
+            Environment.SetEnvironmentVariable(VCPWrap.PORTS_SETTING, "COM3");
+            list.SetItemChecked(1, true);
+            Assert.False(m_session.Form.StartButton.Enabled);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -177,7 +178,7 @@ namespace DelayLineStageInterface.Tests
         }
 
         [Fact]
-        public void A_cycle_runs_between_1_and_2_and_Stop_cycle_ends_the_next()
+        public void A_cycle_runs_between_1_and_2_and_Stop_cycle_ends_it_during_a_move()
         {
             m_session.Home();
             MotionControl motion = Motion.MotionView;
@@ -191,12 +192,46 @@ namespace DelayLineStageInterface.Tests
             Ui.WaitFor(() => !motion.m_MoveCycleIsStarted);
             Assert.Equal(10, m_session.Position);
 
-            Find<TextBox>("cycleNbrTextBox").Text = "20";
+            Ui.Type(Motion.currentVelocityTextBox, "20");
+            Find<TextBox>("go2TextBox").Text = "60";
+            Find<TextBox>("cycleNbrTextBox").Text = "5";
+            Find<TextBox>("DwellTextBox").Text = "0.6";
             Ui.Click(Find<Button>("startCycleButton"));
-            Ui.WaitFor(() => m_session.Position == 20);
+            m_session.WaitForState("Moving");
+            Ui.Pump(500);
             Ui.Click(Find<Button>("stopCycleButton"));
             Ui.WaitFor(() => !motion.m_MoveCycleIsStarted);
+            m_session.WaitForState("Ready from moving");
+            Ui.Pump(300);
             Assert.Equal("1", Find<TextBox>("currentCycleNbrTextBox").Text);
+            Assert.Equal(60, m_session.Position);
+            Assert.Empty(MessageBoxes.Seen);
+        }
+
+        [Fact]
+        public void In_ps_a_cycle_and_Go_to_delay_min_take_targets_within_the_travel_in_ps()
+        {
+            m_session.Start();
+            Ui.Click(m_session.Form.SettingsButton);
+            ComboBox unit = m_session.Form.ParametersSettingView.unitComboBox;
+            Ui.WaitFor(() => m_session.Form.ParametersSettingView.AccelerationTextBox.Text != string.Empty);
+            unit.SelectedIndex = 1;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(unit, new object[] { EventArgs.Empty });
+            Ui.Click(m_session.Form.CntrlCmndButton);
+            m_session.Act("Initialize", "Not referenced");
+            m_session.Act("Home", "Ready from homing");
+            Find<TextBox>("go1TextBox").Text = "100";
+            Find<TextBox>("go2TextBox").Text = "300";
+            Find<TextBox>("cycleNbrTextBox").Text = "1";
+            Find<TextBox>("DwellTextBox").Text = "0.5";
+            Ui.Click(Find<Button>("startCycleButton"));
+            Ui.WaitFor(() => Find<TextBox>("currentCycleNbrTextBox").Text == "1");
+            Ui.WaitFor(() => !Motion.MotionView.m_MoveCycleIsStarted);
+
+            m_session.ShowTab(1);
+            Find<TextBox>("delayMinTextBox").Text = "300";
+            Ui.Click(Find<Button>("gotToDelayMinButton"));
+            Ui.WaitFor(() => Math.Abs(m_session.Position * m_session.Form.m_DLSInterface.m_convertmm2ps - 300) < 1e-3);
             Assert.Empty(MessageBoxes.Seen);
         }
 
