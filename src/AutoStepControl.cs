@@ -94,6 +94,14 @@ namespace DelayLineStageInterface
         {
             try
             {
+                // The running scan's thread reads the fields set below, so a second start waits
+                // until that scan ends.
+                if (this.m_ScanCycleIsStarted)
+                {
+                    MessageBox.Show("Not allowed action: A scan is already running", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+
                 string errStr = string.Empty;
 
                 // The travel limits are given in mm. They are converted only when the unit string
@@ -178,6 +186,10 @@ namespace DelayLineStageInterface
                                                 MessageBox.Show("Not allowed action: The controller must be in Ready status", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                 return;
                                             }
+
+                                            // A stop left from a Stop pressed while no scan ran,
+                                            // or after the last step, must not end the new scan.
+                                            m_ScanCycleIsStopped = false;
 
                                             //Start the scan cycle
                                             m_ScanCycleIsStarted = true;
@@ -281,8 +293,7 @@ namespace DelayLineStageInterface
                     currentSelectedModeIndex = modeComboBox.SelectedIndex;
                 }));
 
-                // A stop flag left over from an earlier Stop press ends the scan here, before the
-                // first move.
+                // A Stop pressed since the start ends the scan here, before the first move.
                 if (this.CheckScanCycleIsStopped())
                     return;
 
@@ -290,9 +301,11 @@ namespace DelayLineStageInterface
                     //Unidirectional
                     for (int cpt = 1; cpt <= this.m_ScanStepNbr; cpt++)
                     {
+                        // The posted update gets its own copy of the step, which the loop changes on.
+                        int currentStep = cpt;
                         currentStepTextBox.BeginInvoke(new Action(() =>
                         {
-                            this.currentStepTextBox.Text = "Direction: 1, Step: " + cpt.ToString();//1 for first direction
+                            this.currentStepTextBox.Text = "Direction: 1, Step: " + currentStep.ToString();//1 for first direction
                             currentStepTextBox.Refresh();
                         }));
 
@@ -332,9 +345,10 @@ namespace DelayLineStageInterface
                         //Bidirectional
                         for (int cpt = 1; cpt <= this.m_ScanStepNbr; cpt++)
                         {
+                            int currentStep = cpt;
                             currentStepTextBox.BeginInvoke(new Action(() =>
                             {
-                                this.currentStepTextBox.Text = "Direction: 2, Step: " + cpt.ToString();//2 for second direction
+                                this.currentStepTextBox.Text = "Direction: 2, Step: " + currentStep.ToString();//2 for second direction
                                 currentStepTextBox.Refresh();
                             }));
 
@@ -374,10 +388,15 @@ namespace DelayLineStageInterface
                 m_ScanCycle_IsReady.Reset();
                 m_DLSInterface.ResetStatus();
             }
-            catch (Exception) 
+            catch (Exception ex) 
             {
+                // Any exception ends the scan with the same resets as a refused move, and is
+                // reported.
                 m_ScanCycleIsStarted = false;
                 m_ScanCycle_IsReady.Reset();
+                m_DLSInterface.ResetStatus();
+
+                MessageBox.Show("Scan cycle::Exception occured when moving. Message = " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

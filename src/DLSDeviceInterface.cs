@@ -307,8 +307,8 @@ namespace DelayLineStageInterface
 					{
 						m_controllerVersion = strChecksum;
 						// The device is accepted only when its version text contains the expected
-						// instrument type. Otherwise the link stays open, but the connection is
-						// reported as invalid.
+						// instrument type. Otherwise the connection is reported as invalid and the
+						// link is closed, as after a failed version query.
 						if (strChecksum.Contains(Resources.InstrumentType))
 						{
 							deviceIsValid = true;
@@ -317,6 +317,7 @@ namespace DelayLineStageInterface
 						{
 							deviceIsValid = false;
                             MessageBox.Show(string.Format("({0}) {1}", strChecksum, Resources.Error_Invalid_Device), "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							Disconnect();
 						}
 					}
 				}
@@ -1491,8 +1492,8 @@ namespace DelayLineStageInterface
 		/// </summary>
 		public void StartPolling()
 		{
-			// A new thread is started only when no poll loop has set m_pollingFlag. Calling this
-			// twice while polling is a no-op.
+			// A new thread is started only when m_pollingFlag is not set. It is set here before
+			// the thread starts, so calling this twice, even before poll runs, is a no-op.
 			if (!m_pollingFlag)
 			{
 				if (m_pollingThreadBusy)
@@ -1504,6 +1505,7 @@ namespace DelayLineStageInterface
 				m_pollingThreadBusy = false;
 				m_threadPolling = new Thread(new ParameterizedThreadStart(poll));
 				m_threadPolling.IsBackground = true;
+				m_pollingFlag = true;
 				m_threadPolling.Start();
 			}
 		}

@@ -155,24 +155,34 @@ namespace DelayLineStageInterface
           if(ProgressDialogFormInstance.IsHandleCreated)
             ProgressDialogFormInstance.BeginInvoke ((MethodInvoker)delegate { ProgressDialogFormInstance.Show (); });
 
-          m_DLSInterface.GetControllerStatus ();
-          // Parameters are read in configuration state. From not-initialized the controller goes
-          // straight to configuration.
-          if (m_DLSInterface.IsNotInitialized ())
+          // A failed controller call is reported here, so the dialog is still hidden and the
+          // lock and the busy flag are still released below.
+          try
           {
-            m_DLSInterface.GoToConfiguration ();
-          }
+            m_DLSInterface.GetControllerStatus ();
+            // Parameters are read in configuration state. From not-initialized the controller goes
+            // straight to configuration.
+            if (m_DLSInterface.IsNotInitialized ())
+            {
+              m_DLSInterface.GoToConfiguration ();
+            }
 
-          // From any other state except configuration, the controller is first taken to
-          // not-initialized and then to configuration. Configuration is only entered by way of
-          // not-initialized.
-          if (!m_DLSInterface.IsNotInitialized () && !m_DLSInterface.IsInConfiguration ())
+            // From any other state except configuration, the controller is first taken to
+            // not-initialized and then to configuration. Configuration is only entered by way of
+            // not-initialized.
+            if (!m_DLSInterface.IsNotInitialized () && !m_DLSInterface.IsInConfiguration ())
+            {
+              m_DLSInterface.GoToNotInitialized ();
+              m_DLSInterface.GoToConfiguration ();
+            }
+
+            ParametersSettingView.GetCurrentParametersValues ();
+          }
+          catch (Exception Ex)
           {
-            m_DLSInterface.GoToNotInitialized ();
-            m_DLSInterface.GoToConfiguration ();
+            MessageBox.Show ("Exception occured when getting the Settings values. Message = " + Ex.Message,
+                             "Execute command error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
-
-          ParametersSettingView.GetCurrentParametersValues ();
 
           if(ProgressDialogFormInstance.IsHandleCreated)
             ProgressDialogFormInstance.BeginInvoke ((MethodInvoker) delegate { ProgressDialogFormInstance.Hide (); });
@@ -441,7 +451,7 @@ namespace DelayLineStageInterface
           m_isProcessRunning = false;
         }
         MainPanel.Controls.Clear();
-        TerminalView.Dock = DockStyle.Fill;
+        IOErrorsView.Dock = DockStyle.Fill;
         MainPanel.Controls.Add (IOErrorsView);
         // Turns polling on and marks the IO view active. Every other view clears this mark when it
         // is opened.
@@ -523,7 +533,7 @@ namespace DelayLineStageInterface
           m_isProcessRunning = false;
         }
         MainPanel.Controls.Clear ();
-        TerminalView.Dock = DockStyle.Fill;
+        AboutView.Dock = DockStyle.Fill;
         MainPanel.Controls.Add (AboutView);
 
         this.AboutButton.BackColor = Color.Black;

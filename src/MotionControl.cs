@@ -20,7 +20,7 @@ namespace DelayLineStageInterface
         public bool m_MoveCycleIsStarted;
         /// <summary>
         /// Raised by StopCyclicMove and read after each half-move by CheckMoveCycleIsStopped, which
-        /// clears it again.
+        /// clears it again. A start clears it too, so a stop pressed while no cycle ran is dropped.
         /// </summary>
         public bool m_MoveCycleIsStopped;
         private double m_CycleMovePosition1;
@@ -239,6 +239,13 @@ namespace DelayLineStageInterface
             // Move cycle between the position #1 and position #2
             try
             {
+                // The running cycle's thread reads the fields set below, so a second start waits
+                // until that cycle ends.
+                if (m_MoveCycleIsStarted)
+                {
+                    MessageBox.Show("Not allowed action: A move cycle is already running", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
      
                 string strMessage = string.Empty, strErr = string.Empty;
 
@@ -313,6 +320,11 @@ namespace DelayLineStageInterface
                                         // the worker sees the position the stage was at when Start
                                         // was pressed.
                                         m_setPointPosition = m_DLSInterface.GetSetPointPosition();
+
+                                        // A stop and its signal left from a Stop cycle pressed
+                                        // while no cycle ran must not end the new cycle.
+                                        m_MoveCycleIsStopped = false;
+                                        m_Move_Cycle_IsReady.Reset();
 
                                         // Start move cycle
                                         m_MoveCycleIsStarted = true;
@@ -466,10 +478,12 @@ namespace DelayLineStageInterface
                 for (int nIt = 1; nIt <= m_CycleNbr; nIt++)
                 {
                     // The thread cannot touch the control directly. BeginInvoke posts the update
-                    // to the UI thread and does not wait for it.
+                    // to the UI thread and does not wait for it, so the update gets its own copy
+                    // of the cycle number, which the loop changes on.
+                    int currentCycleNbr = nIt;
                     currentCycleNbrTextBox.BeginInvoke(new Action(delegate()
                     {
-                        currentCycleNbrTextBox.Text = nIt.ToString();
+                        currentCycleNbrTextBox.Text = currentCycleNbr.ToString();
                         currentCycleNbrTextBox.Refresh();
                     }));
 
@@ -541,13 +555,18 @@ namespace DelayLineStageInterface
                 // Reset the controller status
                 m_DLSInterface.ResetStatus();
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
                 // Reset the custom status
                 m_MoveCycleIsStarted = false;
-                // Any exception ends the cycle silently. Only the flag and event are reset here,
-                // without ResetStatus.
+                // Any exception ends the cycle with the same resets as a failed move, and is
+                // reported.
                 m_Move_Cycle_IsReady.Reset();
+
+                // Reset the controller status
+                m_DLSInterface.ResetStatus();
+
+                MessageBox.Show("Move cycle::Exception occured when moving. Message = " + Ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -68,8 +68,8 @@ namespace DelayLineStageInterface
         /// </summary>
         private void SaveParambutton_Click(object sender, EventArgs e)
         {
-            // A click is rejected while a previous save thread's body is still running. The flag
-            // is set and cleared inside that thread.
+            // A click is rejected while a previous save thread is still running. The flag is set
+            // here, before that thread starts, and cleared inside it.
             if (m_isSavingRunning)
             {
                 MessageBox.Show("A saving process is already running.");
@@ -81,8 +81,6 @@ namespace DelayLineStageInterface
             // does not exit until it finishes.
             Thread ProgramThread = new Thread( () =>
             {
-                m_isSavingRunning = true;
-
                 // Open progress dialog while saving all parameters
                 if( m_ProgressDialogFormInstance.IsHandleCreated )
                 {
@@ -92,19 +90,28 @@ namespace DelayLineStageInterface
                     }));
                 }
 
-                // If controller is in configuration, exit/goto configuration 
-                m_DLSInterface.GetControllerStatus();
-                if (m_DLSInterface.IsInConfiguration())
+                // A failed controller call is reported here, so the dialog is still closed and
+                // the flag still cleared below.
+                try
                 {
-                    m_DLSInterface.ExitConfiguration();
+                    // If controller is in configuration, exit/goto configuration 
                     m_DLSInterface.GetControllerStatus();
-
-                    // Only go to configuration, if controller is not initialized,
-                    // Otherwise it will error out with MCE
-                    if (m_DLSInterface.IsNotInitialized())
+                    if (m_DLSInterface.IsInConfiguration())
                     {
-                        m_DLSInterface.GoToConfiguration();
-                    }                   
+                        m_DLSInterface.ExitConfiguration();
+                        m_DLSInterface.GetControllerStatus();
+
+                        // Only go to configuration, if controller is not initialized,
+                        // Otherwise it will error out with MCE
+                        if (m_DLSInterface.IsNotInitialized())
+                        {
+                            m_DLSInterface.GoToConfiguration();
+                        }                   
+                    }
+                }
+                catch (Exception exp)
+                {
+                    MessageBox.Show("Exception occured when saving the parameters. Message = " + exp.Message, "Error");
                 }
 
                 // Close the progress bar
@@ -121,6 +128,7 @@ namespace DelayLineStageInterface
                 m_isSavingRunning = false;
 
             });
+            m_isSavingRunning = true;
             ProgramThread.Start();
         }
 

@@ -186,8 +186,11 @@ namespace DelayLineStageInterface.Tests
             Find<TextBox>("go2TextBox").Text = "20";
             Find<TextBox>("cycleNbrTextBox").Text = "2";
             Find<TextBox>("DwellTextBox").Text = "0.5";
+            Ui.Click(Find<Button>("stopCycleButton"));
             Ui.Click(Find<Button>("startCycleButton"));
             Ui.WaitFor(() => m_session.Position == 20);
+            Ui.Click(Find<Button>("startCycleButton"));
+            Assert.Equal("Error: Not allowed action: A move cycle is already running", MessageBoxes.Last);
             Ui.WaitFor(() => Find<TextBox>("currentCycleNbrTextBox").Text == "2");
             Ui.WaitFor(() => !motion.m_MoveCycleIsStarted);
             Assert.Equal(10, m_session.Position);
@@ -205,7 +208,7 @@ namespace DelayLineStageInterface.Tests
             Ui.Pump(300);
             Assert.Equal("1", Find<TextBox>("currentCycleNbrTextBox").Text);
             Assert.Equal(60, m_session.Position);
-            Assert.Empty(MessageBoxes.Seen);
+            Assert.Single(MessageBoxes.Seen);
         }
 
         [Fact]
@@ -316,11 +319,13 @@ namespace DelayLineStageInterface.Tests
             Assert.Equal(6, m_session.Position);
 
             Scan("Bidirectional", "2");
+            Ui.Click(Find<Button>("startScanButton"));
+            Assert.Equal("Error: Not allowed action: A scan is already running", MessageBoxes.Last);
             Ui.WaitFor(() => m_session.Position == 10);
             Ui.WaitFor(() => !Motion.AutoStepView.m_ScanCycleIsStarted);
             Assert.Equal("Direction: 2, Step: 2", Find<TextBox>("currentStepTextBox").Text);
             Assert.Equal(6, m_session.Position);
-            Assert.Empty(MessageBoxes.Seen);
+            Assert.Single(MessageBoxes.Seen);
         }
 
         [Fact]
