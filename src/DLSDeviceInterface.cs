@@ -293,11 +293,11 @@ namespace DelayLineStageInterface
 				// without a dialog.
 				if (m_DLSCommandInterface.OpenInstrument(InstrumentKey) == 0)
 				{
-					string response = string.Empty;
-					string strChecksum = string.Empty;
+					string errString = string.Empty;
+					string strVersion = string.Empty;
 					// The version query is the first exchange and also checks that the device
 					// responds.
-					int error = m_DLSCommandInterface.VE(out strChecksum, out response);
+					int error = m_DLSCommandInterface.VE(out strVersion, out errString);
 					if (!IsQuerySuccess(error))
 					{
 						MessageBox.Show(Resources.Communication_Initialization_Fail,  "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -305,18 +305,18 @@ namespace DelayLineStageInterface
 					}
 					else
 					{
-						m_controllerVersion = strChecksum;
+						m_controllerVersion = strVersion;
 						// The device is accepted only when its version text contains the expected
 						// instrument type. Otherwise the connection is reported as invalid and the
 						// link is closed, as after a failed version query.
-						if (strChecksum.Contains(Resources.InstrumentType))
+						if (strVersion.Contains(Resources.InstrumentType))
 						{
 							deviceIsValid = true;
 						}
 						else
 						{
 							deviceIsValid = false;
-                            MessageBox.Show(string.Format("({0}) {1}", strChecksum, Resources.Error_Invalid_Device), "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(string.Format("({0}) {1}", strVersion, Resources.Error_Invalid_Device), "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							Disconnect();
 						}
 					}
@@ -448,16 +448,16 @@ namespace DelayLineStageInterface
 		public bool IsNotInitialized()
 		{
 			// Codes 10 to 19 (0A to 13 hex) are the not-initialized states.
-			if (m_controllerState == (int)ControllerState0A ||
-				m_controllerState == (int)ControllerState0B ||
-				m_controllerState == (int)ControllerState0C ||
-				m_controllerState == (int)ControllerState0D ||
-				m_controllerState == (int)ControllerState0E ||
-				m_controllerState == (int)ControllerState0F ||
-				m_controllerState == (int)ControllerState10 ||
-				m_controllerState == (int)ControllerState11 ||
-				m_controllerState == (int)ControllerState12 ||
-				m_controllerState == (int)ControllerState13  )
+			if (m_controllerState == ControllerState0A ||
+				m_controllerState == ControllerState0B ||
+				m_controllerState == ControllerState0C ||
+				m_controllerState == ControllerState0D ||
+				m_controllerState == ControllerState0E ||
+				m_controllerState == ControllerState0F ||
+				m_controllerState == ControllerState10 ||
+				m_controllerState == ControllerState11 ||
+				m_controllerState == ControllerState12 ||
+				m_controllerState == ControllerState13  )
 			{
 				return true;
 			}
@@ -469,7 +469,7 @@ namespace DelayLineStageInterface
 		/// <returns></returns>
 		public bool IsNotReferenced()
 		{
-			if (m_controllerState == (int)ControllerState28 )
+			if (m_controllerState == ControllerState28 )
 			{
 				return true;
 			}
@@ -481,7 +481,7 @@ namespace DelayLineStageInterface
 		/// <returns></returns>
 		public bool IsInConfiguration()
 		{
-			if (m_controllerState == (int)ControllerState14)
+			if (m_controllerState == ControllerState14)
 			{
 				return true;
 			}
@@ -493,8 +493,8 @@ namespace DelayLineStageInterface
 		/// <returns></returns>
 		public bool IsHoming()
 		{
-			if (m_controllerState == (int)ControllerState32 ||
-				m_controllerState == (int)ControllerState33)
+			if (m_controllerState == ControllerState32 ||
+				m_controllerState == ControllerState33)
 			{
 				return true;
 			}
@@ -506,8 +506,8 @@ namespace DelayLineStageInterface
 		/// <returns></returns>
 		public bool IsReferencing()
 		{
-			if (m_controllerState == (int)ControllerState1E ||
-				m_controllerState == (int)ControllerState1F)
+			if (m_controllerState == ControllerState1E ||
+				m_controllerState == ControllerState1F)
 			{
 				return true;
 			}
@@ -519,7 +519,7 @@ namespace DelayLineStageInterface
 		/// <returns></returns>
 		public bool IsMoving()
 		{
-			if (m_controllerState == (int)ControllerState3C)
+			if (m_controllerState == ControllerState3C)
 			{
 				return true;
 			}
@@ -532,10 +532,10 @@ namespace DelayLineStageInterface
 		public bool IsReady()
 		{
 			// Any of the four ready variants counts as ready, whichever state was left.
-			if (m_controllerState == (int)ControllerState46 || 
-				m_controllerState == (int)ControllerState47 ||
-				m_controllerState == (int)ControllerState48 || 
-				m_controllerState == (int)ControllerState49 )
+			if (m_controllerState == ControllerState46 || 
+				m_controllerState == ControllerState47 ||
+				m_controllerState == ControllerState48 || 
+				m_controllerState == ControllerState49 )
 			{
 				return true;
 			}
@@ -547,8 +547,8 @@ namespace DelayLineStageInterface
 		/// <returns></returns>
 		public bool IsJogging()
 		{
-			if (m_controllerState == (int)ControllerState5A || 
-				m_controllerState == (int)ControllerState5B)
+			if (m_controllerState == ControllerState5A || 
+				m_controllerState == ControllerState5B)
 			{
 				return true;
 			}
@@ -560,9 +560,9 @@ namespace DelayLineStageInterface
 		/// <returns></returns>
 		public bool IsDisabled()
 		{
-			if (m_controllerState == (int)ControllerState50 || 
-				m_controllerState == (int)ControllerState51 || 
-				m_controllerState == (int)ControllerState52)
+			if (m_controllerState == ControllerState50 || 
+				m_controllerState == ControllerState51 || 
+				m_controllerState == ControllerState52)
 			{
 				return true;
 			}
@@ -1498,9 +1498,8 @@ namespace DelayLineStageInterface
 			{
 				if (m_pollingThreadBusy)
 				{
-					// ControllerState32 equals 50, so this is a 50 ms wait that lets a running
-					// cycle finish.
-					Thread.Sleep(ControllerState32);
+					// A 50 ms wait that lets a running cycle finish.
+					Thread.Sleep(50);
 				}
 				m_pollingThreadBusy = false;
 				m_threadPolling = new Thread(new ParameterizedThreadStart(poll));
@@ -1523,7 +1522,7 @@ namespace DelayLineStageInterface
 					m_pollingFlag = false;
 					if (m_pollingThreadBusy)
 					{
-						Thread.Sleep(ControllerState32);
+						Thread.Sleep(50);
 					}
 					if (m_threadPolling != null)
 					{
@@ -1534,7 +1533,7 @@ namespace DelayLineStageInterface
 						// cycle reports WaitSleepJoin, so that state ends this wait at once.
 						while (m_threadPolling.ThreadState == ThreadState.Running)
 						{
-							Thread.Sleep(ControllerState32);
+							Thread.Sleep(50);
 						}
 						m_pollingThreadBusy = false;
 					}
@@ -1659,8 +1658,8 @@ namespace DelayLineStageInterface
 				double currentAnalogInput_BOld = m_currentAnalogInput_B;
 				// Both reads update m_currentAnalogInput_A/B only on success. A failed read leaves
 				// the old value, so no change is reported for it.
-				GetCurrentAnalogInput_A(out err, out strCurrentValue);  
-				GetCurrentAnalogInput_B(out err, out strCurrentValue);
+				GetCurrentAnalogInput_A(out strCurrentValue, out err);  
+				GetCurrentAnalogInput_B(out strCurrentValue, out err);
 				// Both inputs are sent together whenever either one changes. No null check on the
 				// handler is needed because onAnalogInputChanged checks it.
 				if (m_currentAnalogInput_A != currentAnalogInput_AOld || m_currentAnalogInput_B != currentAnalogInput_BOld)
@@ -1672,7 +1671,7 @@ namespace DelayLineStageInterface
 			}
 			catch (Exception ex)
 			{
-				string.Format("UpdateCurrentReference: {0}", ex.Message);
+				string.Format("UpdateCurrentAnalogInput: {0}", ex.Message);
 			}
 		}
 		/// <summary>
