@@ -97,7 +97,7 @@ namespace DelayLineStageInterface
     // *************************************************************************
     // Connect View Panel
     // *************************************************************************
-    private void Form2_Load (object sender, EventArgs e)
+    private void FrontPanelForm_Load (object sender, EventArgs e)
     {
       // Only the connect view is shown until Start succeeds. The toolbar buttons are still
       // disabled from the designer at this point.
@@ -256,7 +256,7 @@ namespace DelayLineStageInterface
       }
       try
       {
-        string strCommand = "";
+        string strValue = "";
         string strErrorString = "";
 
         // Polling stays off while values are read synchronously below and is turned back on at the
@@ -304,13 +304,13 @@ namespace DelayLineStageInterface
         ControlCommandView.AutoStepView.stepLabel.Text = "Step (" + m_DLSInterface.m_motionUnit + ")";
         ControlCommandView.passNumberTextBox.Text = Convert.ToString(m_DLSInterface.m_passNumber);
 
-        strCommand = "";
+        strValue = "";
         strErrorString = "";
         // On failure the box keeps its previous text and only a message is shown. The rest of the
         // view still loads.
-        if (m_DLSInterface.GetCurrentVelocity (out strCommand, out strErrorString))
+        if (m_DLSInterface.GetCurrentVelocity (out strValue, out strErrorString))
         {
-          ControlCommandView.currentVelocityTextBox.Text = strCommand;
+          ControlCommandView.currentVelocityTextBox.Text = strValue;
         }
         else
         {
@@ -320,9 +320,9 @@ namespace DelayLineStageInterface
         // The jog view checks against and returns to the maximum velocity, in the same unit.
         m_DLSInterface.GetMaximumVelocity (out strErrorString);
 
-        if (m_DLSInterface.GetCurrentAcceleration(out strCommand, out strErrorString))
+        if (m_DLSInterface.GetCurrentAcceleration(out strValue, out strErrorString))
         {
-          ControlCommandView.currentAccelerationTextBox.Text = strCommand;
+          ControlCommandView.currentAccelerationTextBox.Text = strValue;
         }
         else
         {
@@ -342,9 +342,9 @@ namespace DelayLineStageInterface
         // state the box is cleared instead.
         if (m_DLSInterface.IsMoving () || m_DLSInterface.IsReady () || m_DLSInterface.IsDisabled ())
         {
-          if (m_DLSInterface.GetCurrentAccelerationDistance (out strCommand, out strErrorString))
+          if (m_DLSInterface.GetCurrentAccelerationDistance (out strValue, out strErrorString))
           {
-            ControlCommandView.currentAccelerationDistanceTextBox.Text = strCommand;
+            ControlCommandView.currentAccelerationDistanceTextBox.Text = strValue;
           }
           else
           {
@@ -683,12 +683,12 @@ namespace DelayLineStageInterface
         ControlCommandView.AutoStepView.stepLabel.Text = "Step (" + m_DLSInterface.m_motionUnit + ")";
         ParametersSettingView.MaxVelocityLabel.Text = "Velocity (" + m_DLSInterface.m_motionUnit + "/s) (VA)";
         ParametersSettingView.MaxAccelerationLabel.Text = "Acceleration (" + m_DLSInterface.m_motionUnit + "/s^2) (AC)";
-        string strCommand = "";
         string strErrorString = "";
+        string strValue = "";
 
         // The trackbar bounds are set from the controller's position limits, min first and then
         // max. On failure the designer bounds are kept.
-        if (m_DLSInterface.GetMinPostion(out strCommand))
+        if (m_DLSInterface.GetMinPostion(out strErrorString))
         {
           // Convert.ToInt32 rounds a fractional limit to the nearest whole number, so the trackbar
           // works in whole units of position.
@@ -698,12 +698,12 @@ namespace DelayLineStageInterface
         }
         else
         {
-          MessageBox.Show("Error occured when getting the minimum position value. Message = " + strCommand,
+          MessageBox.Show("Error occured when getting the minimum position value. Message = " + strErrorString,
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        strCommand = "";
-        if (m_DLSInterface.GetMaxPostion(out strCommand))
+        strErrorString = "";
+        if (m_DLSInterface.GetMaxPostion(out strErrorString))
         {
           ControlCommandView.currentPositionTrackBar.Maximum = Convert.ToInt32(m_DLSInterface.m_maxPosition);
           ControlCommandView.currentReferenceTrackBar.Maximum = Convert.ToInt32(m_DLSInterface.m_maxPosition);
@@ -711,30 +711,28 @@ namespace DelayLineStageInterface
         }
         else
         {
-          MessageBox.Show("Error occured when getting the maximum position value. Message = " + strCommand,
+          MessageBox.Show("Error occured when getting the maximum position value. Message = " + strErrorString,
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        // Here the first out argument receives the value and the second the error text, so the
-        // names are used the other way round from the rest of this method.
-        if (m_DLSInterface.GetCurrentVelocity(out strErrorString, out strCommand))
+        if (m_DLSInterface.GetCurrentVelocity(out strValue, out strErrorString))
         {
-          ControlCommandView.currentVelocityTextBox.Text = strErrorString;
+          ControlCommandView.currentVelocityTextBox.Text = strValue;
         }
         else
         {
-          MessageBox.Show("Error occured when getting the velocity value. Message = " + strCommand,
+          MessageBox.Show("Error occured when getting the velocity value. Message = " + strErrorString,
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
-        m_DLSInterface.GetMaximumVelocity(out strCommand);
+        m_DLSInterface.GetMaximumVelocity(out strErrorString);
 
-        if (m_DLSInterface.GetCurrentAcceleration(out strErrorString, out strCommand))
+        if (m_DLSInterface.GetCurrentAcceleration(out strValue, out strErrorString))
         {
-          ControlCommandView.currentAccelerationTextBox.Text = strErrorString;
+          ControlCommandView.currentAccelerationTextBox.Text = strValue;
         }
         else
         {
-          MessageBox.Show("Error occured when getting the acceleration value. Message = " + strCommand,
+          MessageBox.Show("Error occured when getting the acceleration value. Message = " + strErrorString,
                           "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         ControlCommandView.validateLabel.Visible = false;
@@ -745,13 +743,13 @@ namespace DelayLineStageInterface
 
         if (m_DLSInterface.IsMoving () || m_DLSInterface.IsReady () || m_DLSInterface.IsDisabled ())
         {
-          if (m_DLSInterface.GetCurrentAccelerationDistance(out strErrorString, out strCommand))
+          if (m_DLSInterface.GetCurrentAccelerationDistance(out strValue, out strErrorString))
           {
-            ControlCommandView.currentAccelerationDistanceTextBox.Text = strErrorString;
+            ControlCommandView.currentAccelerationDistanceTextBox.Text = strValue;
           }
           else
           {
-            MessageBox.Show("Error occured when getting the acceleration distance value. Message = " + strCommand,
+            MessageBox.Show("Error occured when getting the acceleration distance value. Message = " + strErrorString,
                             "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
         }
@@ -761,7 +759,7 @@ namespace DelayLineStageInterface
         }
         // A failure that comes back with an empty message is not reported.
         double dData = 0.0;
-        if (m_DLSInterface.GetCurrentReference (out dData, out strCommand))
+        if (m_DLSInterface.GetCurrentReference (out dData, out strErrorString))
         {
           m_DLSInterface.m_currentReference = dData;
           // Throws ArgumentOutOfRangeException if the rounded reference lies outside the trackbar
@@ -772,9 +770,9 @@ namespace DelayLineStageInterface
         }
         else
         {
-          if (string.Empty != strCommand)
+          if (string.Empty != strErrorString)
           {
-            MessageBox.Show ("Error occured when getting the current reference. Message = " + strCommand,
+            MessageBox.Show ("Error occured when getting the current reference. Message = " + strErrorString,
                              "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
         }
@@ -1135,7 +1133,7 @@ namespace DelayLineStageInterface
       // Closing is routed through the confirmation prompt in FrontPanelForm_FormClosing.
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler (this.FrontPanelForm_FormClosing);
       // The load handler places the connect view in MainPanel.
-      this.Load += new System.EventHandler (this.Form2_Load);
+      this.Load += new System.EventHandler (this.FrontPanelForm_Load);
       this.toolStrip1.ResumeLayout (false);
       this.toolStrip1.PerformLayout ();
       this.panel1.ResumeLayout (false);
