@@ -94,8 +94,8 @@ namespace DelayLineStageInterface
         {
             try
             {
-                // The running scan's thread reads the fields set below, so a second start waits
-                // until that scan ends.
+                // The running scan's thread reads the fields set below, so a second start is
+                // refused while that scan runs.
                 if (this.m_ScanCycleIsStarted)
                 {
                     MessageBox.Show("Not allowed action: A scan is already running", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -106,16 +106,16 @@ namespace DelayLineStageInterface
 
                 // The travel limits are given in mm. They are converted only when the unit string
                 // contains "ps"; otherwise they are used as they are.
-                double minPositionPs, maxPositionPs;
+                double minPosition, maxPosition;
                 if (m_DLSInterface.m_motionUnit.Contains("ps"))
                 {
-                    minPositionPs = m_DLSInterface.m_minPosition * m_DLSInterface.m_convertmm2ps;
-                    maxPositionPs = m_DLSInterface.m_maxPosition * m_DLSInterface.m_convertmm2ps;
+                    minPosition = m_DLSInterface.m_minPosition * m_DLSInterface.m_convertmm2ps;
+                    maxPosition = m_DLSInterface.m_maxPosition * m_DLSInterface.m_convertmm2ps;
                 }
                 else
                 {
-                    minPositionPs = m_DLSInterface.m_minPosition;
-                    maxPositionPs = m_DLSInterface.m_maxPosition;
+                    minPosition = m_DLSInterface.m_minPosition;
+                    maxPosition = m_DLSInterface.m_maxPosition;
                 }
 
                 //initial settings
@@ -129,7 +129,7 @@ namespace DelayLineStageInterface
                     m_ScanDelayMin = Convert.ToDouble(this.delayMinTextBox.Text);
                     // Delay Min is only checked against the limits here. The scan itself starts
                     // from the current set point.
-                    if (m_ScanDelayMin >= minPositionPs && m_ScanDelayMin <= maxPositionPs)
+                    if (m_ScanDelayMin >= minPosition && m_ScanDelayMin <= maxPosition)
                     {
                         //Get initial position before scan to return it
                         m_setPointPosition = m_DLSInterface.GetSetPointPosition();
@@ -167,7 +167,7 @@ namespace DelayLineStageInterface
                                         // wherever the stage is. A set point of 10 with a step of
                                         // 0.5 and 20 steps gives 20.
                                         double endPosition = m_setPointPosition + (m_ScanStep * m_ScanStepNbr);
-                                        if (endPosition >= minPositionPs && endPosition <= maxPositionPs)
+                                        if (endPosition >= minPosition && endPosition <= maxPosition)
                                         {
                                             //set timeout for a maximum displacement
                                             if (!m_DLSInterface.GetTimeoutForRelativeDisplacement(Math.Abs(m_ScanStep), out m_timeout, out errStr))
@@ -238,7 +238,7 @@ namespace DelayLineStageInterface
             }
             catch (FormatException)
             {
-                MessageBox.Show(string.Format("The {0} value '{1}' is not in a recognizable format. Please type an integer value.", ((object)this.m_DLSInterface.m_passNumber).GetType().Name, this.m_DLSInterface.m_passNumber), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format("The {0} value '{1}' is not in a recognizable format. Please type an integer value.", this.m_DLSInterface.m_passNumber.GetType().Name, this.m_DLSInterface.m_passNumber), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
@@ -439,13 +439,13 @@ namespace DelayLineStageInterface
                 // below.
                 this.m_ScanDelayMin = Convert.ToDouble(this.delayMinTextBox.Text);
                 // In ps units the mm limits are scaled by m_convertmm2ps, as in the scan start check.
-                double minPositionPs = m_DLSInterface.m_minPosition, maxPositionPs = m_DLSInterface.m_maxPosition;
+                double minPosition = m_DLSInterface.m_minPosition, maxPosition = m_DLSInterface.m_maxPosition;
                 if (m_DLSInterface.m_motionUnit.Contains("ps"))
                 {
-                    minPositionPs = m_DLSInterface.m_minPosition * m_DLSInterface.m_convertmm2ps;
-                    maxPositionPs = m_DLSInterface.m_maxPosition * m_DLSInterface.m_convertmm2ps;
+                    minPosition = m_DLSInterface.m_minPosition * m_DLSInterface.m_convertmm2ps;
+                    maxPosition = m_DLSInterface.m_maxPosition * m_DLSInterface.m_convertmm2ps;
                 }
-                if (m_ScanDelayMin >= minPositionPs && m_ScanDelayMin <= maxPositionPs)
+                if (m_ScanDelayMin >= minPosition && m_ScanDelayMin <= maxPosition)
                 {
                     string strErr = string.Empty;
                     if (!m_DLSInterface.MoveAbsolute(m_ScanDelayMin, out strErr, true))
@@ -459,7 +459,7 @@ namespace DelayLineStageInterface
                 }
                 else
                 {
-                    MessageBox.Show("The target position value is out of range: Maximum Position = " + maxPositionPs + ", Minimum Position = " + minPositionPs, "Position value error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
+                    MessageBox.Show("The target position value is out of range: Maximum Position = " + maxPosition + ", Minimum Position = " + minPosition, "Position value error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
                 }
             }
             catch (Exception ex)

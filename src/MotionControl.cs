@@ -239,8 +239,8 @@ namespace DelayLineStageInterface
             // Move cycle between the position #1 and position #2
             try
             {
-                // The running cycle's thread reads the fields set below, so a second start waits
-                // until that cycle ends.
+                // The running cycle's thread reads the fields set below, so a second start is
+                // refused while that cycle runs.
                 if (m_MoveCycleIsStarted)
                 {
                     MessageBox.Show("Not allowed action: A move cycle is already running", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
