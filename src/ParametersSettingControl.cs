@@ -76,9 +76,9 @@ namespace DelayLineStageInterface
                 return;
             }
 
-            // Controller calls run on a separate thread so the UI keeps responding, and every UI
-            // update inside goes through BeginInvoke. This is a foreground thread, so the process
-            // does not exit until it finishes.
+            // Controller calls run on a separate thread so the UI keeps responding, and the progress
+            // dialog is shown and hidden through BeginInvoke. This is a foreground thread, so the
+            // process does not exit until it finishes.
             Thread ProgramThread = new Thread( () =>
             {
                 // Open progress dialog while saving all parameters
@@ -197,7 +197,7 @@ namespace DelayLineStageInterface
                 if (unitComboBox.SelectedIndex != -1)
                 {
                     string tempErrorMessage = string.Empty;
-                    string tempVelocityValue = string.Empty;
+                    string tempValue = string.Empty;
                     // The unit is stored before the refetch below, so the velocity and
                     // acceleration boxes are refreshed after the change and the labels show the
                     // same unit text.
@@ -206,9 +206,9 @@ namespace DelayLineStageInterface
                     MaxVelocityLabel.Text = "Max. Velocity (" + m_DLSInterface.m_motionUnit + "/s) (VA)"; 
                     MaxAccelerationLabel.Text = "Max. Acceleration (" + m_DLSInterface.m_motionUnit + "/s^2) (AC)";
 
-                    if (m_DLSInterface.GetCurrentVelocity(out tempVelocityValue, out tempErrorMessage))
+                    if (m_DLSInterface.GetCurrentVelocity(out tempValue, out tempErrorMessage))
                     {
-                        VelocityTextBox.Text = tempVelocityValue;
+                        VelocityTextBox.Text = tempValue;
                         VelocityTextBox.Font = new Font(VelocityTextBox.Font.FontFamily, 10);
                         VelocityTextBox.ForeColor = Color.Black;
                     }
@@ -217,9 +217,9 @@ namespace DelayLineStageInterface
                         MessageBox.Show("Error occured when getting the velocity value. Message = " + tempErrorMessage, "Error");
                     }
 
-                    if (m_DLSInterface.GetCurrentAcceleration(out tempVelocityValue, out tempErrorMessage))
+                    if (m_DLSInterface.GetCurrentAcceleration(out tempValue, out tempErrorMessage))
                     {
-                        AccelerationTextBox.Text = tempVelocityValue;
+                        AccelerationTextBox.Text = tempValue;
                         AccelerationTextBox.Font = new Font(AccelerationTextBox.Font.FontFamily, 10);
                         AccelerationTextBox.ForeColor = Color.Black;
                     }
@@ -459,7 +459,7 @@ namespace DelayLineStageInterface
                     if (tempErrorMessage != string.Empty)
                     {
                         MessageBox.Show("Error occured when setting the keypad acceleration time. Message = " + tempErrorMessage, "Error");
-                        GetKeypadAccTime();
+                        GetAndDisplayKeypadAccTime();
                     }
                     enterWarningLabel.Visible = false;
                     keypadAccTimeTextBox.Font = new Font(keypadAccTimeTextBox.Font.FontFamily, 10);
@@ -467,7 +467,7 @@ namespace DelayLineStageInterface
                 }
                 if (e.KeyCode == Keys.Escape) 
                 {
-                    GetKeypadAccTime();
+                    GetAndDisplayKeypadAccTime();
                     enterWarningLabel.Visible = false;
                     keypadAccTimeTextBox.Font = new Font(keypadAccTimeTextBox.Font.FontFamily, 10);
                     keypadAccTimeTextBox.ForeColor = Color.Black;
@@ -476,21 +476,21 @@ namespace DelayLineStageInterface
             catch (System.OverflowException)
             {
                 MessageBox.Show(string.Format("{0} is outside the range of the double type.", keypadAccTimeTextBox.Text), "Error");
-                GetKeypadAccTime();
+                GetAndDisplayKeypadAccTime();
             }
             catch (System.FormatException)
             {
                 MessageBox.Show(string.Format("The {0} value '{1}' is not in a recognizable format. Please type a decimal value.", keypadAccTimeTextBox.Text.GetType().Name, keypadAccTimeTextBox.Text), "Error");
-                GetKeypadAccTime();
+                GetAndDisplayKeypadAccTime();
             }
             catch (System.Exception exp)
             {
                 MessageBox.Show("Exception occured when setting the keypad acceleration time. Message = " + exp.Message, "Error");
-                GetKeypadAccTime();
+                GetAndDisplayKeypadAccTime();
             }
         }
 
-        private void GetKeypadAccTime()
+        private void GetAndDisplayKeypadAccTime()
         {
             string tempErrorMessage = string.Empty;
             string tempKeypadAccTime = string.Empty;
@@ -523,7 +523,7 @@ namespace DelayLineStageInterface
                     if (tempErrorMessage != string.Empty)
                     {
                         MessageBox.Show("Error occured when setting the keypad velocity. Message = " + tempErrorMessage, "Error");
-                        GetKeypadVelocity();
+                        GetAndDisplayKeypadVelocity();
                     }
                     enterWarningLabel.Visible = false;
                     keypadVelocityTextBox.Font = new Font(keypadVelocityTextBox.Font.FontFamily, 10);
@@ -531,7 +531,7 @@ namespace DelayLineStageInterface
                 }
                 if (e.KeyCode == Keys.Escape) 
                 {
-                    GetKeypadVelocity();
+                    GetAndDisplayKeypadVelocity();
                     enterWarningLabel.Visible = false;
                     keypadVelocityTextBox.Font = new Font(keypadVelocityTextBox.Font.FontFamily, 10);
                     keypadVelocityTextBox.ForeColor = Color.Black;
@@ -540,21 +540,21 @@ namespace DelayLineStageInterface
             catch (System.OverflowException)
             {
                 MessageBox.Show(string.Format("{0} is outside the range of the double type.", keypadVelocityTextBox.Text), "Error");
-                GetKeypadVelocity();
+                GetAndDisplayKeypadVelocity();
             }
             catch (System.FormatException)
             {
                 MessageBox.Show(string.Format("The {0} value '{1}' is not in a recognizable format. Please type a decimal value.", keypadVelocityTextBox.Text.GetType().Name, keypadVelocityTextBox.Text), "Error");
-                GetKeypadVelocity();
+                GetAndDisplayKeypadVelocity();
             }
             catch (System.Exception exp)
             {
                 MessageBox.Show("Exception occured when setting the keypad velocity. Message = " + exp.Message, "Error");
-                GetKeypadVelocity();
+                GetAndDisplayKeypadVelocity();
             }
         }
 
-        private void GetKeypadVelocity()
+        private void GetAndDisplayKeypadVelocity()
         {
             string tempErrorMessage = string.Empty;
             string tempKeypadVelocity = string.Empty;

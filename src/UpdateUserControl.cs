@@ -29,7 +29,7 @@ namespace DelayLineStageInterface
         public delegate void RefreshPositionSlider(int currentPosition);
         public RefreshPositionSlider myDelegateRefreshPositionSlider;
 
-        public delegate void RefreshReferenceSlider(int currentPosition);
+        public delegate void RefreshReferenceSlider(int currentReference);
         public RefreshReferenceSlider myDelegateRefreshReferenceSlider;
 
         /// <summary>
